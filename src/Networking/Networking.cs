@@ -23,7 +23,7 @@ namespace Networking
         public Networking()
         {
             InitializeComponent();
-            Form.ActiveForm.Height = 277;
+            this.Height = 277;
 
             //Initialize Position
 

@@ -1,0 +1,107 @@
+/*
+ * What the tests share: the program's private members, answers to its message boxes, its
+ * registry key and the stand-ins' state folder (NETWORKING_STATE, set by stubs/start).
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+static class Ui
+{
+    const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+    public const string SubKey = @"Software\Selnedor.info\Networking";
+
+    public static T Get<T>(object owner, string field)
+    {
+        return (T)owner.GetType().GetField(field, Members).GetValue(owner);
+    }
+
+    public static object Call(object owner, string method, params object[] args)
+    {
+        try
+        {
+            return owner.GetType().GetMethod(method, Members).Invoke(owner, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
+
+    public static void Click(object owner, string handler)
+    {
+        Call(owner, handler, owner, EventArgs.Empty);
+    }
+
+    /// <summary>Runs the action, answering each message box that it opens; returns their texts.</summary>
+    public static List<string> Answer(DialogResult answer, Action action)
+    {
+        var texts = new List<string>();
+        var answered = new HashSet<Form>();
+        using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    if (!answered.Add(box)) continue;
+                    texts.Add((string)box.GetType().GetProperty("UIAMessage", Members).GetValue(box));
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            action();
+        }
+        return texts;
+    }
+
+    /// <summary>Sets the program's registry values, creating its key, and removes the others.</summary>
+    public static void Registry(params string[] namesAndValues)
+    {
+        Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(SubKey, false);
+        RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(SubKey);
+        for (int i = 0; i < namesAndValues.Length; i += 2) key.SetValue(namesAndValues[i], namesAndValues[i + 1]);
+    }
+
+    public static string ReadRegistry(string name)
+    {
+        return (string)Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey).GetValue(name);
+    }
+
+    /// <summary>The main window, built as Program builds it, its registry key present.</summary>
+    public static Networking.Networking Window()
+    {
+        if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey) == null) Registry();
+        return new Networking.Networking();
+    }
+
+    /// <summary>The main window with one adapter selected.</summary>
+    public static Networking.Networking Window(string adapter)
+    {
+        Networking.Networking window = Window();
+        Get<ListBox>(window, "lbAdapterInfo").SelectedItem = adapter;
+        return window;
+    }
+
+    public static string State(string file)
+    {
+        return Path.Combine(Environment.GetEnvironmentVariable("NETWORKING_STATE"), file);
+    }
+
+    public static string ReadState(string file)
+    {
+        return File.Exists(State(file)) ? File.ReadAllText(State(file)) : "";
+    }
+
+    /// <summary>Waits for what a started process does.</summary>
+    public static bool Eventually(Func<bool> condition)
+    {
+        for (int i = 0; i < 100 && !condition(); i++) Thread.Sleep(50);
+        return condition();
+    }
+}
