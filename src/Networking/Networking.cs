@@ -42,7 +42,7 @@ namespace Networking
             string test = reg.ReadKey("AlwaysShowTrayIcon");
 
 
-            if (test != null)
+            if (test == "Yes")
             {
                 notifyIcon1.Visible = true;
             }
@@ -233,7 +233,7 @@ namespace Networking
 
             reg.SubKey = @"Software\Selnedor.info\Networking";
 
-            if (reg.ReadKey("Autoupdate") == "Yes")
+            if (reg.ReadKey("AutoUpdate") == "Yes")
             {
                 Version applicationVersion = Assembly.GetExecutingAssembly().GetName().Version;
 
@@ -359,6 +359,8 @@ namespace Networking
         private void populateIPListBox()
         {
             NetworkInterface[] nicArray = NetworkInterface.GetAllNetworkInterfaces();
+
+            lbAdapterInfo.Items.Clear();
 
             foreach (NetworkInterface netwInterface in nicArray)
             {
@@ -609,18 +611,18 @@ namespace Networking
             if (btnExtendForm.Text == "▼")
             {
                 btnExtendForm.Text = "▲";
-                for (int h = Form.ActiveForm.Height; h < 386; h++)
+                for (int h = this.Height; h < 386; h++)
                 {
-                    Form.ActiveForm.Height += 1;
+                    this.Height += 1;
                     btnExtendForm.Location = new Point(btnExtendForm.Location.X, (btnExtendForm.Location.Y + 1));
                 }
             }
             else
             {
                 btnExtendForm.Text = "▼";
-                for (int h = Form.ActiveForm.Height; h > 277; h--)
+                for (int h = this.Height; h > 277; h--)
                 {
-                    Form.ActiveForm.Height -= 1;
+                    this.Height -= 1;
                     btnExtendForm.Location = new Point(btnExtendForm.Location.X, (btnExtendForm.Location.Y - 1));
                 }
             }
@@ -884,7 +886,7 @@ namespace Networking
 
                 for (int i = 0; i <= cmdStr.Length; i++)
                 {
-                    if (cmdStr.Substring(i).CompareTo("Enabled") == 0)
+                    if (cmdStr.Substring(i).StartsWith("Enabled"))
                     {
                         returned_String_OCCR_Count++;
 
@@ -904,7 +906,7 @@ namespace Networking
                                 break;
                         }
                     }
-                    else if (cmdStr.Substring(i).CompareTo("Disabled") == 0)
+                    else if (cmdStr.Substring(i).StartsWith("Disabled"))
                     {
                         returned_String_OCCR_Count++;
 
@@ -939,7 +941,7 @@ namespace Networking
             Process proc = new Process();
             ProcessStartInfo psi;
 
-            if (getAdapterState(lbAdapterInfo.SelectedIndex.ToString()) == "Disabled")
+            if (getAdapterState(lbAdapterInfo.SelectedItem.ToString()) == "Disabled")
             {
                 psi = new ProcessStartInfo("NETSH", "int set interface \"" + lbAdapterInfo.SelectedItem.ToString() + "\" admin=enabled");
             }
@@ -958,7 +960,7 @@ namespace Networking
 
         private void cmsAdapterSettings_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (getAdapterState(lbAdapterInfo.SelectedIndex.ToString()) == "Enabled")
+            if (getAdapterState(lbAdapterInfo.SelectedItem.ToString()) == "Enabled")
             {
                 this.tlsEnableDisable.Text = "Disable";
             }

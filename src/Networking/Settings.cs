@@ -22,7 +22,7 @@ namespace Networking
         {
             // Must be set before any read or write, because each call opens the subkey from this
             // path.
-            regSetting.SubKey = @"Software\Vendor.example\Networking";
+            regSetting.SubKey = @"Software\Selnedor.info\Networking";
             //Determine whether the setting is set or not
             
 

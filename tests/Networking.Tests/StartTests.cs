@@ -20,4 +20,13 @@ public class StartTests
             Assert.Equal("Version: 1.0.0", Ui.Get<ToolStripStatusLabel>(window, "tlsVersionNum").Text);
         }
     }
+
+    [Fact]
+    public void AutomaticCheckAtStartOffersANewerVersion()
+    {
+        Ui.Registry("AutoUpdate", "Yes");
+        var texts = Ui.Answer(DialogResult.No, () => Ui.Window().Dispose());
+        Assert.Single(texts);
+        Assert.StartsWith("Version 1.1.0 is now available.", texts[0]);
+    }
 }

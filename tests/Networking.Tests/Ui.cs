@@ -38,25 +38,40 @@ static class Ui
         Call(owner, handler, owner, EventArgs.Empty);
     }
 
-    /// <summary>Runs the action, answering each message box that it opens; returns their texts.</summary>
-    public static List<string> Answer(DialogResult answer, Action action)
+    /// <summary>
+    /// Runs the action; each form that opens meanwhile and that the filter picks is handed to
+    /// the handler, which reads it and closes or answers it.
+    /// </summary>
+    public static void WhenOpen(Func<Form, bool> filter, Action<Form> handler, Action action)
     {
-        var texts = new List<string>();
-        var answered = new HashSet<Form>();
+        var handled = new HashSet<Form>();
+        Exception failure = null;
         using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
         {
             timer.Tick += delegate
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && filter(f)).ToList())
                 {
-                    if (!answered.Add(box)) continue;
-                    texts.Add((string)box.GetType().GetProperty("UIAMessage", Members).GetValue(box));
-                    box.DialogResult = answer;
+                    if (!handled.Add(form)) continue;
+                    try { handler(form); }
+                    catch (Exception e) { failure = failure ?? e; form.Close(); }
                 }
             };
             timer.Start();
             action();
         }
+        if (failure != null) throw failure;
+    }
+
+    /// <summary>Runs the action, answering each message box that it opens; returns their texts.</summary>
+    public static List<string> Answer(DialogResult answer, Action action)
+    {
+        var texts = new List<string>();
+        WhenOpen(f => f.GetType().Name == "MessageBoxForm", box =>
+        {
+            texts.Add((string)box.GetType().GetProperty("UIAMessage", Members).GetValue(box));
+            box.DialogResult = answer;
+        }, action);
         return texts;
     }
 

@@ -5,18 +5,37 @@ using System.Windows.Forms;
 using Networking;
 using Xunit;
 
-public class WindowTests
+public class AdapterTests
 {
     [Fact]
-    public void ChangeLogShowsTheProgramsVersion()
+    public void DnsSetHandsAValidListToWmiAndRefusesABadOne()
     {
-        using (var window = Ui.Window())
+        File.Delete(Ui.State("dns-lo"));
+        using (var window = Ui.Window("lo"))
         {
-            Ui.Click(window, "changeLogToolStripMenuItem_Click");
-            using (Changelog changeLog = Application.OpenForms.OfType<Changelog>().Single())
+            TextBox dns = Ui.Get<TextBox>(window, "txtDNSAddrs");
+            dns.Text = "10.0.0.53,bad";
+            Assert.Equal(new[] { "DNS Entries contain errors!" }, Ui.Answer(DialogResult.OK, () => Ui.Click(window, "btnDNSSet_Click")));
+            Assert.False(File.Exists(Ui.State("dns-lo")));
+
+            dns.Text = "10.0.0.53,10.0.0.54";
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => Ui.Click(window, "btnDNSSet_Click")));
+            Assert.Equal(new[] { "10.0.0.53", "10.0.0.54" }, File.ReadAllLines(Ui.State("dns-lo")));
+        }
+    }
+
+    [Fact]
+    public void AdapterMenuFollowsTheAdaptersStateAndSwitchesIt()
+    {
+        using (var window = Ui.Window("lo"))
+        {
+            ToolStripMenuItem item = Ui.Get<ToolStripMenuItem>(window, "tlsEnableDisable");
+            foreach (string state in new[] { "Disabled", "Enabled" })
             {
-                Assert.Equal("Change Log", changeLog.Text);
-                Assert.StartsWith("Version 1.0.0", Ui.Get<TextBox>(changeLog, "txtChangeLog").Text);
+                Ui.Call(window, "cmsAdapterSettings_Opening", window, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal(state == "Disabled" ? "Disable" : "Enable", item.Text);
+                Ui.Click(window, "tlsEnableDisable_Click");
+                Assert.True(Ui.Eventually(() => Ui.ReadState("adapter-lo") == state));
             }
         }
     }
