@@ -1,14 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using Networking;
 using Xunit;
 
-public class AdapterTests
+public class AdapterTests : UiTest
 {
     [Fact]
-    public void DnsSetHandsAValidListToWmiAndRefusesABadOne()
+    public void DnsSetHandsAValidListToWmiAndDefaultReturnsToDhcp()
     {
         File.Delete(Ui.State("dns-lo"));
         using (var window = Ui.Window("lo"))
@@ -21,6 +23,9 @@ public class AdapterTests
             dns.Text = "10.0.0.53,10.0.0.54";
             Assert.Empty(Ui.Answer(DialogResult.OK, () => Ui.Click(window, "btnDNSSet_Click")));
             Assert.Equal(new[] { "10.0.0.53", "10.0.0.54" }, File.ReadAllLines(Ui.State("dns-lo")));
+
+            Ui.Click(window, "btnDNSDefault_Click");
+            Assert.True(Ui.Eventually(() => Ui.ReadState("netsh.log").Contains("int ip SET dns name = lo source = dhcp")));
         }
     }
 
@@ -68,5 +73,78 @@ public class AdapterTests
         {
             Environment.SetEnvironmentVariable("ARP_TABLE", null);
         }
+    }
+
+    [Fact]
+    public void SelectingAnAdapterFillsItsDetails()
+    {
+        IPInterfaceProperties lo = NetworkInterface.GetAllNetworkInterfaces().Single(n => n.Name == "lo").GetIPProperties();
+        using (var window = Ui.Window("lo"))
+        {
+            Assert.Equal(lo.UnicastAddresses.Last().Address.ToString(), Ui.Get<Label>(window, "lblInternalIP").Text);
+            Assert.Equal(lo.UnicastAddresses.Last().IPv4Mask.ToString(), Ui.Get<Label>(window, "lblSubnetMask").Text);
+            Assert.Equal("", Ui.Get<Label>(window, "lblDefaultGateway").Text);
+            Assert.Equal(string.Join(",", lo.DnsAddresses), Ui.Get<TextBox>(window, "txtDNSAddrs").Text);
+            Assert.Equal(lo.GetIPv4Properties().IsDhcpEnabled ? "YES" : "NO", Ui.Get<ComboBox>(window, "cbDHCPEnabled").Text);
+        }
+    }
+
+    [Fact]
+    public void StaticAddressIsCheckedThenHandedToNetsh()
+    {
+        using (var window = Ui.Window("lo"))
+        {
+            ComboBox dhcp = Ui.Get<ComboBox>(window, "cbDHCPEnabled");
+            TextBox[] boxes = new[] { "txtIPAddressSet", "txtSubnetMaskSet", "txtGatewayAddrSet" }.Select(b => Ui.Get<TextBox>(window, b)).ToArray();
+            // YES then NO, so that NO is what runs last whatever lo reports.
+            dhcp.SelectedIndex = 0;
+            dhcp.SelectedIndex = 1;
+            Assert.All(boxes, b => Assert.True(b.Enabled));
+            Assert.Equal(new[] { "lblInternalIP", "lblSubnetMask", "lblDefaultGateway" }.Select(l => Ui.Get<Label>(window, l).Text), boxes.Select(b => b.Text));
+
+            Assert.True(Ui.Eventually(() => Ui.ReadState("netsh.log").Contains("int ip SET address name = lo source = dhcp")));
+            string log = Ui.ReadState("netsh.log");
+            boxes[0].Text = "10.0.0";
+            boxes[1].Text = "255.0.0.0";
+            boxes[2].Text = "10.0.0.1";
+            Assert.Equal(new[] { "IP Address is not in correct format!\n" }, Ui.Answer(DialogResult.OK, () => Ui.Click(window, "btnSet_Click")));
+            Assert.Equal(log, Ui.ReadState("netsh.log"));
+
+            boxes[0].Text = "10.0.0.5";
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => Ui.Click(window, "btnSet_Click")));
+            Assert.True(Ui.Eventually(() => Ui.ReadState("netsh.log").Contains("int ip SET address name=lo static 10.0.0.5 255.0.0.0 10.0.0.1")));
+        }
+    }
+
+    [Fact]
+    public void DhcpYesEmptiesTheBoxesAndAsksNetshForDhcp()
+    {
+        File.Delete(Ui.State("netsh.log"));
+        using (var window = Ui.Window("lo"))
+        {
+            ComboBox dhcp = Ui.Get<ComboBox>(window, "cbDHCPEnabled");
+            dhcp.SelectedIndex = 1;
+            // getIPInfo, run after the request, sets the box back to what the adapter reports: the
+            // emptied, disabled boxes are caught as they change.
+            var emptied = new List<string>();
+            foreach (string name in new[] { "txtIPAddressSet", "txtSubnetMaskSet", "txtGatewayAddrSet" })
+            {
+                TextBox box = Ui.Get<TextBox>(window, name);
+                box.Text = "x";
+                box.TextChanged += delegate { if (box.Text == "" && !box.Enabled) emptied.Add(name); };
+            }
+            dhcp.SelectedIndex = 0;
+            Assert.Equal(new[] { "txtIPAddressSet", "txtSubnetMaskSet", "txtGatewayAddrSet" }, emptied);
+            Assert.True(Ui.Eventually(() => Ui.ReadState("netsh.log").Contains("int ip SET address name = lo source = dhcp")));
+        }
+    }
+
+    [Fact]
+    public void IPv4FilterWantsFourPartsOfOneToThreeCharacters()
+    {
+        object filter = Activator.CreateInstance(typeof(Networking.Networking).Assembly.GetType("ipFilter"));
+        Assert.True((bool)Ui.Call(filter, "filterIPv4", "192.168.1.1"));
+        foreach (string bad in new[] { "1.2.3", "1.2.3.4.5", "1..3.4", "1234.1.1.1" })
+            Assert.False((bool)Ui.Call(filter, "filterIPv4", bad), bad);
     }
 }

@@ -1,11 +1,9 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Networking;
 using Xunit;
 
-public class MenuTests
+public class MenuTests : UiTest
 {
     [Fact]
     public void OpenNetworkAndSharingCenterAsksControlPanelForIt()
@@ -57,4 +55,41 @@ public class MenuTests
         }
     }
 
+    [Fact]
+    public void QuitFromFileAndFromTheTrayEndsTheMessageLoop()
+    {
+        foreach (string quit in new[] { "closeToolStripMenuItem_Click", "tsmiQuit_Click" })
+        {
+            using (var window = Ui.Window())
+            {
+                NotifyIcon trayIcon = Ui.Get<NotifyIcon>(window, "notifyIcon1");
+                trayIcon.Visible = true;
+                Ui.WhenOpen(f => f == window, f => Ui.Click(f, quit), () => Application.Run(window));
+                Assert.False(trayIcon.Visible);
+                Assert.False(window.Visible);
+            }
+        }
+    }
+
+    [Fact]
+    public void TrayMenuAndDoubleClickHideAndRestoreTheWindow()
+    {
+        using (var window = Ui.Window())
+        {
+            ToolStripMenuItem hide = Ui.Get<ToolStripMenuItem>(window, "hideToolStripMenuItem");
+            window.Show();
+            foreach (bool visible in new[] { true, false })
+            {
+                Ui.Call(window, "cmsNotify_Opening", window, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal(visible ? "Hide" : "Restore", hide.Text);
+                Ui.Click(window, "hideToolStripMenuItem_Click");
+                Assert.Equal(!visible, window.Visible);
+            }
+            foreach (bool visible in new[] { true, false })
+            {
+                Ui.Call(window, "notifyIcon1_MouseDoubleClick", window, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.Equal(!visible, window.Visible);
+            }
+        }
+    }
 }

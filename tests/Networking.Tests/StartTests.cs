@@ -3,12 +3,11 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-public class StartTests
+public class StartTests : UiTest
 {
     [Fact]
     public void MainWindowShowsTheMachineTheFirewallsTheAdaptersAndTheVersion()
     {
-        Ui.Registry();
         using (var window = Ui.Window())
         {
             Assert.Equal(Environment.MachineName, Ui.Get<Label>(window, "lblComputerName").Text);
@@ -28,5 +27,40 @@ public class StartTests
         var texts = Ui.Answer(DialogResult.No, () => Ui.Window().Dispose());
         Assert.Single(texts);
         Assert.StartsWith("Version 1.1.0 is now available.", texts[0]);
+    }
+
+    [Fact]
+    public void FirstStartAsksAboutUpdateChecksAndStoresTheAnswer()
+    {
+        Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(Ui.SubKey, false);
+        var texts = Ui.Answer(DialogResult.No, () => Ui.Window().Dispose());
+        Assert.Equal(new[] { "Would you like this application to automatically check for updates on start-up?" }, texts);
+        Assert.Equal("No", Ui.ReadRegistry("AutoUpdate"));
+    }
+
+    [Fact]
+    public void DownloadIsRefusedForAnAddressThatIsNotHttpOrHttps()
+    {
+        using (var window = Ui.Window())
+        {
+            foreach (string url in new[] { "ftp://example.com/setup.exe", "not an address" })
+            {
+                Assert.Equal(new[] { "The download address is not a valid web address." },
+                    Ui.Answer(DialogResult.OK, () => Ui.Call(window, "OpenDownloadUrl", url)));
+            }
+        }
+    }
+
+    [Fact]
+    public void TimerTickFillsCpuRamAndUpTime()
+    {
+        using (var window = Ui.Window())
+        {
+            window.Show();
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => Ui.Click(window, "timer1_Tick")));
+            Assert.Matches(@"^CPU: \d{2,3}%$", Ui.Get<ToolStripStatusLabel>(window, "tlsCpuUsage").Text);
+            Assert.Matches(@"^RAM: \d+[.,]\d\d/\d+[.,]\d\dGB \(\d+[.,]\d\d%\)$", Ui.Get<ToolStripStatusLabel>(window, "tlsRamUsage").Text);
+            Assert.Matches(@"^Up Time: \d\d+:\d\d:\d\d:\d\d$", Ui.Get<ToolStripStatusLabel>(window, "tlsUpTime").Text);
+        }
     }
 }

@@ -11,6 +11,15 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
+/// <summary>Each test starts with the program's registry key present and empty.</summary>
+public abstract class UiTest
+{
+    protected UiTest()
+    {
+        Ui.Registry();
+    }
+}
+
 static class Ui
 {
     const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -88,10 +97,9 @@ static class Ui
         return (string)Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey).GetValue(name);
     }
 
-    /// <summary>The main window, built as Program builds it, its registry key present.</summary>
+    /// <summary>The main window, built as Program builds it.</summary>
     public static Networking.Networking Window()
     {
-        if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(SubKey) == null) Registry();
         return new Networking.Networking();
     }
 
