@@ -8,7 +8,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Net.NetworkInformation;
 
 namespace System.Management
@@ -57,7 +56,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementClass : ManagementObject
+    public class ManagementClass
     {
         readonly string className;
 
