@@ -41,7 +41,7 @@ namespace Networking
             this.txtARPTable.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtARPTable.TabIndex = 0;
             // 
-            // Changelog
+            // ARP
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
