@@ -552,10 +552,11 @@ namespace Networking
         {
             ManagementClass objMC = new ManagementClass("Win32_NetworkAdapterConfiguration");
             ManagementObjectCollection objMOC = objMC.GetInstances();
+            string nicId = NetworkInterface.GetAllNetworkInterfaces().Where(n => n.Name == nicName).Select(n => n.Id).FirstOrDefault();
 
             foreach (ManagementObject objMO in objMOC)
             {
-                if ((string)objMO["Caption"] == nicName)
+                if (nicId != null && (string)objMO["SettingID"] == nicId)
                 {
                     ManagementBaseObject newDNS = objMO.GetMethodParameters("SetDNSServerSearchOrder");
 

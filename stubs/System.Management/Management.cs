@@ -1,8 +1,9 @@
 /*
  * Stand-in for WMI through System.Management, with only the members that the program calls:
  * Win32_NetworkAdapterConfiguration's instances are this machine's adapters (NetworkInterface),
- * each Caption the adapter's name, and SetDNSServerSearchOrder stores the servers given for that
- * adapter in the stand-ins' state folder (NETWORKING_STATE) and logs the call there.
+ * each Caption "[index] description" as WMI gives it and each SettingID the adapter's Id, and
+ * SetDNSServerSearchOrder stores the servers given for that adapter, by its SettingID, in the
+ * stand-ins' state folder (NETWORKING_STATE) and logs the call there.
  */
 using System;
 using System.Collections;
@@ -33,7 +34,7 @@ namespace System.Management
         public object InvokeMethod(string methodName, ManagementBaseObject inParameters, object options)
         {
             string state = Environment.GetEnvironmentVariable("NETWORKING_STATE") ?? ".";
-            string adapter = (string)this["Caption"];
+            string adapter = (string)this["SettingID"];
             File.AppendAllText(Path.Combine(state, "wmi.log"), methodName + " " + adapter + "\n");
             if (methodName != "SetDNSServerSearchOrder") return 1;
             File.WriteAllLines(Path.Combine(state, "dns-" + adapter), (string[])inParameters["DNSServerSearchOrder"]);
@@ -73,7 +74,8 @@ namespace System.Management
                 foreach (NetworkInterface nic in NetworkInterface.GetAllNetworkInterfaces())
                 {
                     var instance = new ManagementObject();
-                    instance["Caption"] = nic.Name;
+                    instance["Caption"] = "[" + (instances.Count + 1).ToString("D8") + "] " + nic.Description;
+                    instance["SettingID"] = nic.Id;
                     instances.Add(instance);
                 }
             }
