@@ -19,6 +19,7 @@ namespace Networking
         static PerformanceCounter perfCpu = new PerformanceCounter("Processor Information", "% Processor Time", "_Total");
         static PerformanceCounter perfRam = new PerformanceCounter("Memory", "Available MBytes");
         static PerformanceCounter upTime = new PerformanceCounter("System", "System Up Time");
+        bool showingAdapterDHCP;
 
         public Networking()
         {
@@ -436,6 +437,7 @@ namespace Networking
                     {
                         cbDHCPEnabled.Enabled = true;
                     }
+                    showingAdapterDHCP = true;
                     try
                     {
                         if (properties.GetIPv4Properties().IsDhcpEnabled)
@@ -451,6 +453,7 @@ namespace Networking
                     {
                         MessageBox.Show(dhcpErr.Message, "Error setting DHCP", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
+                    showingAdapterDHCP = false;
                 }
             }
         }
@@ -484,6 +487,9 @@ namespace Networking
                 txtIPAddressSet.Text = "";
                 txtSubnetMaskSet.Text = "";
                 txtGatewayAddrSet.Text = "";
+
+                //Only the user's choice asks for DHCP, not the adapter's state that getIPInfo shows
+                if (showingAdapterDHCP) return;
 
                 Process proc = new Process();
 
