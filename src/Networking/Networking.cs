@@ -884,7 +884,7 @@ namespace Networking
 
             if (cmdProcess != null)
             {
-                cmdProcess.StandardInput.WriteLine(@"netsh int show int " + adapterName + @" | find ""Administrative""");
+                cmdProcess.StandardInput.WriteLine(@"netsh int show int """ + adapterName + @""" | find ""Administrative""");
                 cmdProcess.StandardInput.Close();
 
                 int returned_String_OCCR_Count = 0;

@@ -42,6 +42,8 @@ public class AdapterTests : UiTest
                 Ui.Click(window, "tlsEnableDisable_Click");
                 Assert.True(Ui.Eventually(() => Ui.ReadState("adapter-lo") == state));
             }
+            File.WriteAllText(Ui.State("adapter-Local Area Connection"), "Disabled");
+            Assert.Equal("Disabled", Ui.Call(window, "getAdapterState", "Local Area Connection"));
         }
     }
 
