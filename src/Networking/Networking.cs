@@ -593,7 +593,7 @@ namespace Networking
                     OpenDownloadUrl(downloadURL);
                 }
             }
-            else
+            else if (newVersion != null)
             {
                 MessageBox.Show(this, "Application up to date", "Updates", MessageBoxButtons.OK);
             }

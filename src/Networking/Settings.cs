@@ -67,8 +67,8 @@ namespace Networking
 
 
             // If the feed cannot be read or has no version, newVersion stays null, and
-            // Version.CompareTo(null) returns a positive number, so the up-to-date branch is
-            // taken.
+            // Version.CompareTo(null) returns a positive number, so neither message below is shown:
+            // CheckForUpdates reports a failure itself.
             CheckForUpdates(ref downloadUrl, ref newVersion, ref details);
             if (System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.CompareTo(newVersion) < 0)
             {
@@ -84,7 +84,7 @@ namespace Networking
                         System.Diagnostics.Process.Start(downloadUri.AbsoluteUri);
                 }
             }
-            else
+            else if (newVersion != null)
             {
                 MessageBox.Show(this, "Application up to date", "Updates", MessageBoxButtons.OK);
             }
