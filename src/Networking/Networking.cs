@@ -826,7 +826,7 @@ namespace Networking
 
                     //RAM Usage
                     var _ram = new Microsoft.VisualBasic.Devices.ComputerInfo();
-                    double totalPhysMem = _ram.TotalPhysicalMemory / 1024 / 1024 / 1000;
+                    double totalPhysMem = _ram.TotalPhysicalMemory / 1024.0 / 1024 / 1024;
                     double availRam = totalPhysMem - (perfRam.NextValue() / 1024);
                     double percentage = ((double)availRam / (double)totalPhysMem) * 100;
 
