@@ -79,6 +79,7 @@ namespace Networking
 
                 proc.StartInfo = psi;
                 proc.Start();
+                proc.WaitForExit();
 
                 getFirewallStatus(firewallType);
             }
@@ -90,6 +91,7 @@ namespace Networking
 
                 proc.StartInfo = psi;
                 proc.Start();
+                proc.WaitForExit();
 
                 getFirewallStatus(firewallType);
             }
