@@ -502,6 +502,7 @@ namespace Networking
 
                 proc.StartInfo = psi;
                 proc.Start();
+                proc.WaitForExit();
 
                 getIPInfo();
             }
@@ -547,6 +548,7 @@ namespace Networking
 
                 proc.StartInfo = psi;
                 proc.Start();
+                proc.WaitForExit();
 
                 
                 //Re-Populate GetIpinfo()
@@ -676,6 +678,7 @@ namespace Networking
 
             proc.StartInfo = psi;
             proc.Start();
+            proc.WaitForExit();
 
             getIPInfo();
         }
