@@ -100,6 +100,7 @@ namespace Networking
                 //Firewall status not found!
                 MessageBox.Show("Could not change firewall status!");
             }
+            proc.Dispose();
         }
         private string PublicipInformation()
         {
@@ -138,6 +139,7 @@ namespace Networking
                 int returned_String_OCCR_Count = 0;
 
                 string cmdStr = cmdProcess.StandardOutput.ReadToEnd();
+                cmdProcess.Dispose();
 
                 for (int i = 0; i < cmdStr.Length - 3; i++)
                 {
@@ -895,6 +897,7 @@ namespace Networking
                 int returned_String_OCCR_Count = 0;
 
                 string cmdStr = cmdProcess.StandardOutput.ReadToEnd();
+                cmdProcess.Dispose();
 
                 for (int i = 0; i <= cmdStr.Length; i++)
                 {
