@@ -365,6 +365,7 @@ namespace Networking
         {
             NetworkInterface[] nicArray = NetworkInterface.GetAllNetworkInterfaces();
 
+            object selectedAdapter = lbAdapterInfo.SelectedItem;
             lbAdapterInfo.Items.Clear();
 
             foreach (NetworkInterface netwInterface in nicArray)
@@ -374,6 +375,7 @@ namespace Networking
                     lbAdapterInfo.Items.Add(netwInterface.Name);
                 }
             }
+            lbAdapterInfo.SelectedItem = selectedAdapter;
         }
 
         private void lbAdapterInfo_SelectedIndexChanged(object sender, EventArgs e)

@@ -16,14 +16,15 @@ public class MenuTests : UiTest
     }
 
     [Fact]
-    public void ManualReloadKeepsOneRowPerAdapter()
+    public void ManualReloadKeepsOneRowPerAdapterAndTheSelectedOne()
     {
-        using (var window = Ui.Window())
+        using (var window = Ui.Window("lo"))
         {
             ListBox adapters = Ui.Get<ListBox>(window, "lbAdapterInfo");
             string[] before = adapters.Items.Cast<string>().ToArray();
             Ui.Click(window, "manualReloadFormToolStripMenuItem_Click");
             Assert.Equal(before, adapters.Items.Cast<string>());
+            Assert.Equal("lo", adapters.SelectedItem);
         }
     }
 
