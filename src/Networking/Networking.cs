@@ -645,6 +645,7 @@ namespace Networking
 
         private void btnDNSSet_Click(object sender, EventArgs e)
         {
+            if (lbAdapterInfo.SelectedItem == null) return;
             ipFilter ipf = new ipFilter();
 
             int errCount = 0;
@@ -674,6 +675,7 @@ namespace Networking
 
         private void btnDNSDefault_Click(object sender, EventArgs e)
         {
+            if (lbAdapterInfo.SelectedItem == null) return;
             Process proc = new Process();
 
             ProcessStartInfo psi = new ProcessStartInfo("NETSH", "int ip SET dns name = \"" + lbAdapterInfo.SelectedItem.ToString() + "\" source = dhcp");
@@ -977,6 +979,12 @@ namespace Networking
 
         private void cmsAdapterSettings_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            //No adapter selected: nothing to enable, disable or look up
+            if (lbAdapterInfo.SelectedItem == null)
+            {
+                e.Cancel = true;
+                return;
+            }
             if (getAdapterState(lbAdapterInfo.SelectedItem.ToString()) == "Enabled")
             {
                 this.tlsEnableDisable.Text = "Disable";

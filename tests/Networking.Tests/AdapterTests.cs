@@ -48,6 +48,22 @@ public class AdapterTests : UiTest
     }
 
     [Fact]
+    public void WithNoAdapterSelectedTheAdapterMenuStaysShutAndDnsButtonsDoNothing()
+    {
+        File.Delete(Ui.State("netsh.log"));
+        using (var window = Ui.Window())
+        {
+            var opening = new System.ComponentModel.CancelEventArgs();
+            Ui.Call(window, "cmsAdapterSettings_Opening", window, opening);
+            Assert.True(opening.Cancel);
+            Ui.Get<TextBox>(window, "txtDNSAddrs").Text = "10.0.0.53";
+            Ui.Click(window, "btnDNSSet_Click");
+            Ui.Click(window, "btnDNSDefault_Click");
+            Assert.DoesNotContain("dns", Ui.ReadState("netsh.log"));
+        }
+    }
+
+    [Fact]
     public void ArpTableListsTheEntriesOnTheSelectedAdapter()
     {
         string table = Ui.State("arp-table");
