@@ -70,6 +70,10 @@ namespace RegistryInterract
                     ShowErrorMessage(e, "Error Reading " + name);
                     return null;
                 }
+                finally
+                {
+                    sk1.Close();
+                }
             }
             else
             {
@@ -86,6 +90,7 @@ namespace RegistryInterract
                 // CreateSubKey opens the key writable and creates it first if it does not exist.
                 RegistryKey sk1 = rk.CreateSubKey(subKey);
                 sk1.SetValue(name, value);
+                sk1.Close();
                 return true;
             }
             catch (Exception e)
