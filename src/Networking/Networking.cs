@@ -40,10 +40,7 @@ namespace Networking
             RegistryInterract.RegistryInteract reg = new RegistryInterract.RegistryInteract();
 
             reg.SubKey = @"Software\Selnedor.info\Networking";
-            string test = reg.ReadKey("AlwaysShowTrayIcon");
-
-
-            if (test == "Yes")
+            if (reg.ReadKey("AlwaysShowTrayIcon") == "Yes")
             {
                 notifyIcon1.Visible = true;
             }
