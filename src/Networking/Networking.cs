@@ -833,13 +833,12 @@ namespace Networking
                     TimeSpan uptimeSpan = TimeSpan.FromSeconds(upTime.NextValue());
 
                     //RAM Usage
-                    var _ram = new Microsoft.VisualBasic.Devices.ComputerInfo();
-                    double totalPhysMem = _ram.TotalPhysicalMemory / 1024.0 / 1024 / 1024;
-                    double availRam = totalPhysMem - (perfRam.NextValue() / 1024);
-                    double percentage = ((double)availRam / (double)totalPhysMem) * 100;
+                    double totalPhysMem = new ComputerInfo().TotalPhysicalMemory / 1024.0 / 1024 / 1024;
+                    double usedRam = totalPhysMem - (perfRam.NextValue() / 1024);
+                    double percentage = (usedRam / totalPhysMem) * 100;
 
-                    this.tlsCpuUsage.Text = string.Format("CPU: {0:00}%", cpuUsage); ;
-                    this.tlsRamUsage.Text = String.Format("RAM: {0:F2}/{1:F2}GB ({2:F2}%)", availRam, totalPhysMem, percentage);
+                    this.tlsCpuUsage.Text = string.Format("CPU: {0:00}%", cpuUsage);
+                    this.tlsRamUsage.Text = String.Format("RAM: {0:F2}/{1:F2}GB ({2:F2}%)", usedRam, totalPhysMem, percentage);
                     this.tlsUpTime.Text = String.Format("Up Time: {0:00}:{1:00}:{2:00}:{3:00}", (int)uptimeSpan.TotalDays, uptimeSpan.Hours, uptimeSpan.Minutes, uptimeSpan.Seconds);
                 }
                 catch (Exception ex)
