@@ -8,9 +8,8 @@ class ipFilter
 {
     public bool filterIPv4(string ipv4Address) { 
     int numSegments = ipv4Address.Split('.').Count() - 1;
-    string[] segments = new string[numSegments];
     if (numSegments != 3) return false;
-    segments = ipv4Address.Split('.');
+    string[] segments = ipv4Address.Split('.');
     string segment1 = segments[0];
     string segment2 = segments[1];
     string segment3 = segments[2];

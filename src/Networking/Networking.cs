@@ -367,7 +367,7 @@ namespace Networking
 
             foreach (NetworkInterface netwInterface in nicArray)
             {
-                if (netwInterface.Name.ToString().IndexOf("isatap") != 0)
+                if (netwInterface.Name.IndexOf("isatap") != 0)
                 {
                     lbAdapterInfo.Items.Add(netwInterface.Name);
                 }
@@ -425,7 +425,7 @@ namespace Networking
 
                     for (int i = 0; i < tempDNSaddrList.Count; i++)
                     {
-                        mergedString += tempDNSaddrList[i].ToString() + ",";
+                        mergedString += tempDNSaddrList[i] + ",";
                     }
 
                     if (mergedString.Length > 0)
@@ -648,13 +648,11 @@ namespace Networking
             int errCount = 0;
             
 
-            string[] splitsDNSAddr = new string[txtDNSAddrs.Text.Split(',').Count() - 1];
-            
-            splitsDNSAddr = txtDNSAddrs.Text.Split(',');
+            string[] splitsDNSAddr = txtDNSAddrs.Text.Split(',');
 
             for (int i = 0; i < splitsDNSAddr.Length; i++)
             {
-                if (!ipf.filterIPv4(splitsDNSAddr[i].ToString()))
+                if (!ipf.filterIPv4(splitsDNSAddr[i]))
                 {
                     errCount++;
                 }
