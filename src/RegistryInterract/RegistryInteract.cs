@@ -50,10 +50,9 @@ namespace RegistryInterract
 
         public string ReadKey(string name)
         {
-            RegistryKey rk = baseRegistryKey;
             // Opens the key read-only; a missing subkey gives null, and the method returns null
             // without reaching the error path.
-            RegistryKey sk1 = rk.OpenSubKey(subKey);
+            RegistryKey sk1 = baseRegistryKey.OpenSubKey(subKey);
             if (sk1 != null)
             {
                 try
@@ -61,9 +60,7 @@ namespace RegistryInterract
                     // A missing value also gives null, while a non-string value such as a DWORD
                     // fails the cast and lands in the catch, so null can mean either absent or
                     // wrong type.
-                    string strReturn = (string)sk1.GetValue(name);
-
-                    return strReturn;
+                    return (string)sk1.GetValue(name);
                 }
                 catch (Exception e)
                 {
@@ -85,10 +82,8 @@ namespace RegistryInterract
         {
             try
             {
-                RegistryKey rk = baseRegistryKey;
-
                 // CreateSubKey opens the key writable and creates it first if it does not exist.
-                RegistryKey sk1 = rk.CreateSubKey(subKey);
+                RegistryKey sk1 = baseRegistryKey.CreateSubKey(subKey);
                 sk1.SetValue(name, value);
                 sk1.Close();
                 return true;
@@ -104,8 +99,7 @@ namespace RegistryInterract
         {
             try
             {
-                RegistryKey rk = baseRegistryKey;
-                RegistryKey sk1 = rk.CreateSubKey(subKey);
+                RegistryKey sk1 = baseRegistryKey.CreateSubKey(subKey);
                 // DeleteValue throws when the value is absent, and the catch turns that into
                 // false.
                 if (sk1 != null) sk1.DeleteValue(name); else return false;
@@ -124,10 +118,9 @@ namespace RegistryInterract
             {
                 // Recursively deletes a key and all child keys 
                 // Throws exception if key is not found 
-                RegistryKey rk = baseRegistryKey;
                 // Checked first, so a missing key returns false instead of throwing from
                 // DeleteSubKeyTree.
-                RegistryKey sk1 = rk.OpenSubKey(subKey);
+                RegistryKey sk1 = baseRegistryKey.OpenSubKey(subKey);
 
                 if (sk1 != null)
                 {
@@ -147,8 +140,7 @@ namespace RegistryInterract
         {
             try
             {
-                RegistryKey rk = baseRegistryKey;
-                RegistryKey sk1 = rk.OpenSubKey(subKey);
+                RegistryKey sk1 = baseRegistryKey.OpenSubKey(subKey);
 
                 // Counts only direct child keys; a missing subkey counts as 0.
                 if (sk1 != null) return sk1.SubKeyCount;
@@ -166,8 +158,7 @@ namespace RegistryInterract
         {
             try
             {
-                RegistryKey rk = baseRegistryKey;
-                RegistryKey sk1 = rk.OpenSubKey(subKey);
+                RegistryKey sk1 = baseRegistryKey.OpenSubKey(subKey);
                 if (sk1 != null) return sk1.ValueCount;
                 return 0;
             }
