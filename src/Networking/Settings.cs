@@ -73,7 +73,7 @@ namespace Networking
             if (System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.CompareTo(newVersion) < 0)
             {
                 DialogResult result = MessageBox.Show(this, "Version " + newVersion.Major + "." + newVersion.Minor + "." + newVersion.Build + " is now available.\n" +
-                "" + "Would you like to download it?\nDetails:\n" + details, "Updates", MessageBoxButtons.YesNo);
+                "Would you like to download it?\nDetails:\n" + details, "Updates", MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
                 {
                     Uri downloadUri;
